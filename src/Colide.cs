@@ -8,11 +8,12 @@ public class Colide : MonoBehaviour {
 	   void FixedUpdate(){
 	    if (other){
 			var dist =Vector3.Distance(other.position,transform.position);
-			// Within 5 units of other, explode; this object is removed one second later.
+			// Within 5 units of other, explode once; this object is removed one second later.
 			if(dist<=5)
 			{
 				Instantiate(explosionPrefab, transform.position, transform.rotation);
 				Destroy(gameObject, 1);
+				other = null;
 			}	
 		}
 	 }
