@@ -3,7 +3,6 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// One class: the console is shared.
 public class Jobs {
 	// Output after the title's tap and gameplay's first frame.
 	static string Play (string input) {

@@ -213,7 +213,7 @@ public static class Input {
 	public static Vector3 mousePosition;
 
 	public static bool GetMouseButtonDown (int button) {
-		return tap && button == 0;
+		return tap;
 	}
 }
 
