@@ -3,8 +3,7 @@ using UnityEngine;
 public class gameplayTomain : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
-		// -1 keeps the screen from sleeping.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	void  OnMouseDown (){

@@ -6,7 +6,7 @@ public class night_Vision_gray : MonoBehaviour {
 	public GameObject sun;
 	
 	void Start () {
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	/// <summary>
 	/// Night vision on: green button shown, gray button and sun hidden.

@@ -6,7 +6,7 @@ public class night_Vision_greeen : MonoBehaviour {
 	public GameObject sun;
 	
 	void Start () {
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// Starts in night vision: green button visible, gray button and sun off.
 		greenbtn.SetActiveRecursively(true);
 		graybtn.SetActiveRecursively(false);

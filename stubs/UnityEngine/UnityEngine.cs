@@ -230,6 +230,8 @@ public static class Screen {
 	public static int width = 800, height = 480, sleepTimeout;
 }
 
+public static class SleepTimeout { public const int NeverSleep = -1; }
+
 public static class Application {
 	public static string loadedLevelName;
 
